@@ -150,11 +150,11 @@ namespace ScreenControl
                     {
                         // Cells are filled in row-major order, so with 3 columns, cell (1,2) takes
                         // ipMapList[5]. Cells past the end of the list get only their label.
-                        if (ipMapList.Count >= (i * mainform.simpleScreen.columnNumber + j + 1))
+                        if (ipMapList.Count >= (i * mainform.simpleScreen.ColumnNumber + j + 1))
                         {
                             name = (i + 1).ToString() + "-" + (j + 1).ToString();
-                            this.screenMap.Rows[i].Cells[j].Value = name + "\n" +ipMapList[i * mainform.simpleScreen.columnNumber + j];
-                            GetSaveInfo.SaveM628IP(ipMapList[i * mainform.simpleScreen.columnNumber + j], name);
+                            this.screenMap.Rows[i].Cells[j].Value = name + "\n" +ipMapList[i * mainform.simpleScreen.ColumnNumber + j];
+                            GetSaveInfo.SaveM628IP(ipMapList[i * mainform.simpleScreen.ColumnNumber + j], i + "-" + j);
                         }
                         else
                         {

@@ -12,7 +12,7 @@ namespace ScreenControl
         private SerialPort serialPort;
         private TcpClient tcpClient;
         private string comNameStr;
-        private NetworkStream clientStream;
+        public NetworkStream clientStream;
         private bool uUart = true;
         private int comBps = 9600;
         private string netIpStr = "192.168.1.192";
@@ -258,6 +258,33 @@ namespace ScreenControl
                 // Cleared so the next EquipmentConnect opens a new TCP connection.
                 clientStream = null;
             }
+        }
+        /// <summary>
+        /// Connects to the M628 board over TCP at NetIpStr:NetPort, whatever UUart said.
+        /// </summary>
+        public void M628EquipmentConnect()
+        {
+            uUart = false;
+            EquipmentConnect();
+        }
+        /// <summary>
+        /// The M628 board takes its text commands as UTF-8.
+        /// </summary>
+        public void M628EquipmentSend(String str)
+        {
+            if (clientStream != null)
+            {
+                byte[] buf = Encoding.UTF8.GetBytes(str);
+                clientStream.Write(buf, 0, buf.Length);
+            }
+            textBox.Text += "\r\n";
+            textBox.Text += str;
+            textBox.SelectionStart = textBox.Text.Length;
+            textBox.ScrollToCaret();
+        }
+        public void M628EquipmentClose()
+        {
+            EquipmentClose();
         }
         /// <summary>
         /// Reports only the transport selected by uUart.

@@ -1,0 +1,153 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ScreenControl.Tests
+{
+    public class MainFormTests : IDisposable
+    {
+        readonly MainForm main = Ui.Main();
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                f.Close();
+            }
+            main.Dispose();
+        }
+
+        string Log()
+        {
+            return main.textBoxDebugInfo.Text;
+        }
+
+        void SetWall(int rows, int columns)
+        {
+            Ui.Get<NumericUpDown>(main, "numRow").Value = rows;
+            Ui.Get<NumericUpDown>(main, "numColumn").Value = columns;
+        }
+
+        void SelectBlock(int sr, int sc, int er, int ec)
+        {
+            DataGridView grid = Ui.Get<DataGridView>(main, "screenGrid");
+            grid.ClearSelection();
+            for (int r = sr; r <= er; r++)
+                for (int c = sc; c <= ec; c++)
+                    grid.Rows[r].Cells[c].Selected = true;
+            // Mono raises SelectionChanged for a user's clicks only, not for Selected set in code.
+            Ui.Click(main, "screenGrid_SelectionChanged");
+        }
+
+        FrameSet OpenFrameSet()
+        {
+            Ui.Get<ToolStripMenuItem>(main, "menuFrameSet").PerformClick();
+            return Application.OpenForms.OfType<FrameSet>().Single();
+        }
+
+        [Fact]
+        public void StartsInChineseAndSwitchesEveryDialogToEnglish()
+        {
+            Assert.Equal("屏幕控制", main.Text);
+            Assert.Equal("连接", Ui.Get<Button>(main, "btnConnect").Text);
+            Ui.Get<ToolStripMenuItem>(main, "menuLanguage").PerformClick();
+            Assert.False(main.LanguageFlag);
+            Assert.Equal("Screen Control", main.Text);
+            Assert.Equal("Connect", Ui.Get<Button>(main, "btnConnect").Text);
+            Assert.Equal("Frame Effect", OpenFrameSet().Text);
+            Ui.OnNextForm(() => Ui.Get<ToolStripMenuItem>(main, "menuRegister").PerformClick(), f => Assert.Equal("Registered", f.Text));
+            Ui.OnNextForm(() => Ui.Get<ToolStripMenuItem>(main, "menuMatrixSet").PerformClick(), f => Assert.Equal("Matrix Setting", f.Text));
+            Ui.OnNextForm(() => Ui.Get<ToolStripMenuItem>(main, "menuDelayPower").PerformClick(), f => Assert.Equal("Switch Setting", f.Text));
+            Ui.Get<ToolStripMenuItem>(main, "menuLanguage").PerformClick();
+            Assert.Equal("屏幕控制", main.Text);
+        }
+
+        [Fact]
+        public void TcpConnectSendsFramesAndLogsThemInHex()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                Ui.Get<RadioButton>(main, "radioNet").Checked = true;
+                Ui.Get<TextBox>(main, "txtIP").Text = "127.0.0.1";
+                Ui.Get<NumericUpDown>(main, "numPort").Value = ((IPEndPoint)listener.LocalEndpoint).Port;
+                Ui.Click(main, "btnConnect_Click");
+                Assert.False(Ui.Get<Button>(main, "btnConnect").Enabled);
+                Assert.True(Ui.Get<Button>(main, "btnDisconnect").Enabled);
+                using (TcpClient peer = listener.AcceptTcpClient())
+                {
+                    Ui.Click(OpenFrameSet(), "btnFramSure_Click");
+                    byte[] got = new byte[12];
+                    int n = 0;
+                    peer.ReceiveTimeout = 3000;
+                    while (n < 12)
+                        n += peer.GetStream().Read(got, n, 12 - n);
+                    Assert.Equal(new byte[] { 0xD5, 0, 0, 0x5A, 0, 0xAA, 0xD5, 0, 0, 0x5B, 0, 0xAA }, got);
+                    Assert.Contains("D5 00 00 5A 00 AA", Log());
+                    Ui.Click(main, "btnDisconnect_Click");
+                    Assert.True(Ui.Get<Button>(main, "btnConnect").Enabled);
+                    Assert.Equal(0, peer.GetStream().Read(got, 0, 12));
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void WallSizeAndSelectedBlockReachSimpleScreen()
+        {
+            SetWall(5, 6);
+            DataGridView grid = Ui.Get<DataGridView>(main, "screenGrid");
+            Assert.Equal(5, grid.RowCount);
+            Assert.Equal(6, grid.ColumnCount);
+            Assert.Equal("5-6", grid.Rows[4].Cells[5].Value);
+            Assert.Equal(5, main.simpleScreen.RowNumber);
+            Assert.Equal(6, main.simpleScreen.ColumnNumber);
+            Assert.False(main.simpleScreen.LargeScreen);
+            SelectBlock(1, 2, 3, 4);
+            Assert.Equal(new[] { 2, 1, 4, 3 }, new[] { main.simpleScreen.SelectSC, main.simpleScreen.SelectSR, main.simpleScreen.SelectEC, main.simpleScreen.SelectER });
+            SetWall(5, 17);
+            Assert.True(main.simpleScreen.LargeScreen);
+        }
+
+        [Fact]
+        public void FrameSetSendsNibbleFramesOnSmallWallsAndByteFramesOnLargeOnes()
+        {
+            SelectBlock(0, 1, 2, 3);
+            FrameSet frame = OpenFrameSet();
+            Ui.Get<TrackBar>(frame, "trackFramLSize").Value = 10;
+            Ui.Get<TrackBar>(frame, "trackFramUDSize").Value = 20;
+            Ui.Click(frame, "btnFramSure_Click");
+            Assert.EndsWith("D5 10 32 5A 0A AA \r\nD5 10 32 5B 14 AA ", Log());
+            Ui.Click(frame, "btnFramReset_Click");
+            Assert.EndsWith("D5 10 32 5A 00 AA \r\nD5 10 32 5B 00 AA ", Log());
+            Assert.Equal(0, Ui.Get<TrackBar>(frame, "trackFramLSize").Value);
+
+            SetWall(20, 20);
+            SelectBlock(17, 16, 19, 18);
+            Ui.Get<TrackBar>(frame, "trackFramLSize").Value = 100;
+            Ui.Get<TrackBar>(frame, "trackFramUDSize").Value = 30;
+            Ui.Click(frame, "btnFramSure_Click");
+            Assert.EndsWith("D5 10 11 12 13 5A 64 AA \r\nD5 10 11 12 13 5B 1E AA ", Log());
+            Ui.Click(frame, "btnFramReset_Click");
+            Assert.EndsWith("D5 10 11 12 13 5A 00 AA \r\nD5 10 11 12 13 5B 00 AA ", Log());
+        }
+
+        [Fact]
+        public void OnlyOneFrameSetAtATime()
+        {
+            FrameSet frame = OpenFrameSet();
+            Ui.Get<ToolStripMenuItem>(main, "menuFrameSet").PerformClick();
+            Assert.Single(Application.OpenForms.OfType<FrameSet>());
+            frame.Close();
+            Assert.True(MainForm.frameFlag);
+            Assert.NotSame(frame, OpenFrameSet());
+        }
+    }
+}

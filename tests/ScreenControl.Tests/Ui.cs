@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ScreenControl.Tests
+{
+    /// <summary>
+    /// Drives the program's forms as a user would: reads their controls, calls their handlers,
+    /// and answers the windows they open.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, All).GetValue(owner);
+        }
+
+        public static void Click(object form, string handler)
+        {
+            try
+            {
+                form.GetType().GetMethod(handler, All).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
+        }
+
+        public static bool WaitFor(Func<bool> done, int ms = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        public static MainForm Main()
+        {
+            MainForm main = new MainForm();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        /// <summary>
+        /// Runs trigger; the first window it opens, modal or not, is handed to body and then
+        /// closed.
+        /// </summary>
+        public static void OnNextForm(Action trigger, Action<Form> body)
+        {
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Exception error = null;
+            Form seen = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => !before.Contains(x) && x.Visible);
+                if (f == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                seen = f;
+                try
+                {
+                    body(f);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                f.Close();
+            };
+            timer.Start();
+            try
+            {
+                trigger();
+                WaitFor(() => seen != null, 2000);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+            Assert.True(seen != null, "no window opened");
+        }
+
+        /// <summary>
+        /// Runs trigger, closes the message box it shows and returns its text.
+        /// </summary>
+        public static string BoxText(Action trigger)
+        {
+            string text = null;
+            OnNextForm(trigger, f => text = f is MessageBoxLanguage ? Get<Label>(f, "labelInfo").Text : Get<string>(f, "msgbox_text"));
+            return text;
+        }
+    }
+}
