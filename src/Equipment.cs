@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.IO.Ports;
 using System.Windows.Forms;
+using System.Threading;
 
 namespace ScreenControl
 {
@@ -131,6 +132,11 @@ namespace ScreenControl
                         serialPort.PortName = comNameStr;
                         serialPort.Open();
                         serialPort.DataReceived += SerialPortRecData;
+                        if (Type.GetType("Mono.Runtime") != null)
+                        {
+                            // Mono's SerialPort never raises DataReceived: a worker thread does it.
+                            new Thread(WatchSerialPort) { IsBackground = true }.Start();
+                        }
                     }
                 }
                 catch (Exception ex)
@@ -306,6 +312,25 @@ namespace ScreenControl
                 }
             }
             return false;
+        }
+
+        private void WatchSerialPort()
+        {
+            try
+            {
+                while (serialPort.IsOpen)
+                {
+                    if (serialPort.BytesToRead > 0)
+                    {
+                        SerialPortRecData(serialPort, null);
+                    }
+                    Thread.Sleep(20);
+                }
+            }
+            catch (InvalidOperationException)
+            {
+                // The port was closed between the check and the read.
+            }
         }
 
         /// <summary>

@@ -189,9 +189,9 @@ namespace ScreenControl
         private static string M628Query(Equipment m628, string cmd)
         {
             byte[] buff = new byte[4096];
-            m628.M628EquipmentSend(cmd);
             try
             {
+                m628.M628EquipmentSend(cmd);
                 m628.clientStream.Read(buff, 0, 4096);
             }
             catch (IOException)

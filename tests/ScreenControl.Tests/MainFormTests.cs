@@ -1,4 +1,7 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -72,30 +75,59 @@ namespace ScreenControl.Tests
             listener.Start();
             try
             {
-                Ui.Get<RadioButton>(main, "radioNet").Checked = true;
-                Ui.Get<TextBox>(main, "txtIP").Text = "127.0.0.1";
-                Ui.Get<NumericUpDown>(main, "numPort").Value = ((IPEndPoint)listener.LocalEndpoint).Port;
-                Ui.Click(main, "btnConnect_Click");
-                Assert.False(Ui.Get<Button>(main, "btnConnect").Enabled);
-                Assert.True(Ui.Get<Button>(main, "btnDisconnect").Enabled);
-                using (TcpClient peer = listener.AcceptTcpClient())
+                using (TcpClient peer = Ui.ConnectTcp(main, listener))
                 {
+                    Assert.False(Ui.Get<Button>(main, "btnConnect").Enabled);
+                    Assert.True(Ui.Get<Button>(main, "btnDisconnect").Enabled);
                     Ui.Click(OpenFrameSet(), "btnFramSure_Click");
-                    byte[] got = new byte[12];
-                    int n = 0;
-                    peer.ReceiveTimeout = 3000;
-                    while (n < 12)
-                        n += peer.GetStream().Read(got, n, 12 - n);
-                    Assert.Equal(new byte[] { 0xD5, 0, 0, 0x5A, 0, 0xAA, 0xD5, 0, 0, 0x5B, 0, 0xAA }, got);
+                    Assert.Equal("D5 00 00 5A 00 AA D5 00 00 5B 00 AA", Ui.ReadHex(peer.GetStream(), 12));
                     Assert.Contains("D5 00 00 5A 00 AA", Log());
                     Ui.Click(main, "btnDisconnect_Click");
                     Assert.True(Ui.Get<Button>(main, "btnConnect").Enabled);
-                    Assert.Equal(0, peer.GetStream().Read(got, 0, 12));
+                    Assert.Equal(0, peer.GetStream().Read(new byte[1], 0, 1));
                 }
             }
             finally
             {
                 listener.Stop();
+            }
+        }
+
+        /// <summary>
+        /// A socat pty pair stands in for the serial cable; the test process runs with the
+        /// serial-line shim preloaded (test.sh), so SerialPort can open a pty.
+        /// </summary>
+        [Fact]
+        public void SerialConnectSendsFramesAndLogsTheControllersReply()
+        {
+            string ours = Path.Combine(Path.GetTempPath(), "sc-tty-" + Guid.NewGuid()), theirs = ours + "-peer";
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + ours + " pty,raw,echo=0,link=" + theirs) { UseShellExecute = false });
+            try
+            {
+                Assert.True(Ui.WaitFor(() => File.Exists(ours) && File.Exists(theirs)));
+                Ui.Get<ComboBox>(main, "comPortName").Text = ours;
+                Ui.Get<ComboBox>(main, "comBaud").Text = "115200";
+                Ui.Click(main, "btnConnect_Click");
+                Assert.True(Ui.Get<Button>(main, "btnDisconnect").Enabled);
+                using (FileStream line = new FileStream(theirs, FileMode.Open, FileAccess.ReadWrite))
+                {
+                    Ui.Click(OpenFrameSet(), "btnFramSure_Click");
+                    Assert.Equal("D5 00 00 5A 00 AA D5 00 00 5B 00 AA", Ui.ReadHex(line, 12));
+                    // Noise is dropped; a reply that arrives in two pieces is put together.
+                    foreach (byte[] piece in new[] { new byte[] { 0x55, 0x66 }, new byte[] { 0xD6, 0x12 }, new byte[] { 0x34, 0x56, 0x78, 0xAA } })
+                    {
+                        line.Write(piece, 0, piece.Length);
+                        line.Flush();
+                        Ui.WaitFor(() => false, 300);
+                    }
+                    Assert.True(Ui.WaitFor(() => Log().EndsWith("\r\nD6 12 34 56 78 AA")), Log());
+                }
+                Ui.Click(main, "btnDisconnect_Click");
+                Assert.True(Ui.Get<Button>(main, "btnConnect").Enabled);
+            }
+            finally
+            {
+                socat.Kill();
             }
         }
 

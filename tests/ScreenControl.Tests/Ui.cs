@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -60,10 +62,48 @@ namespace ScreenControl.Tests
         }
 
         /// <summary>
+        /// Connects the main window over TCP, through its own controls, to a listener on
+        /// 127.0.0.1 and returns the listener's end.
+        /// </summary>
+        public static TcpClient ConnectTcp(MainForm main, TcpListener listener)
+        {
+            Get<RadioButton>(main, "radioNet").Checked = true;
+            Get<TextBox>(main, "txtIP").Text = "127.0.0.1";
+            Get<NumericUpDown>(main, "numPort").Value = ((IPEndPoint)listener.LocalEndpoint).Port;
+            Click(main, "btnConnect_Click");
+            TcpClient peer = listener.AcceptTcpClient();
+            peer.ReceiveTimeout = 5000;
+            return peer;
+        }
+
+        /// <summary>
+        /// Reads exactly count bytes and returns them in the log's hex form, "D5 00 ...".
+        /// </summary>
+        public static string ReadHex(System.IO.Stream stream, int count)
+        {
+            byte[] got = new byte[count];
+            for (int n = 0; n < count;)
+            {
+                int r = stream.Read(got, n, count - n);
+                Assert.True(r > 0, "the peer closed");
+                n += r;
+            }
+            return BitConverter.ToString(got).Replace("-", " ");
+        }
+
+        /// <summary>
         /// Runs trigger; the first window it opens, modal or not, is handed to body and then
         /// closed.
         /// </summary>
         public static void OnNextForm(Action trigger, Action<Form> body)
+        {
+            Assert.True(TryNextForm(trigger, body, 2000), "no window opened");
+        }
+
+        /// <summary>
+        /// As OnNextForm, but waits at most wait ms after trigger and tells whether a window opened.
+        /// </summary>
+        static bool TryNextForm(Action trigger, Action<Form> body, int wait)
         {
             HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Exception error = null;
@@ -92,7 +132,7 @@ namespace ScreenControl.Tests
             try
             {
                 trigger();
-                WaitFor(() => seen != null, 2000);
+                WaitFor(() => seen != null, wait);
             }
             finally
             {
@@ -102,16 +142,17 @@ namespace ScreenControl.Tests
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
             }
-            Assert.True(seen != null, "no window opened");
+            return seen != null;
         }
 
         /// <summary>
-        /// Runs trigger, closes the message box it shows and returns its text.
+        /// Runs trigger, closes the message box it shows and returns its text, or null when it
+        /// showed none.
         /// </summary>
         public static string BoxText(Action trigger)
         {
             string text = null;
-            OnNextForm(trigger, f => text = f is MessageBoxLanguage ? Get<Label>(f, "labelInfo").Text : Get<string>(f, "msgbox_text"));
+            TryNextForm(trigger, f => text = f is MessageBoxLanguage ? Get<Label>(f, "labelInfo").Text : Get<string>(f, "msgbox_text"), 0);
             return text;
         }
     }
