@@ -109,15 +109,17 @@ namespace ScreenControl.Tests
                 Ui.Get<ComboBox>(main, "comBaud").Text = "115200";
                 Ui.Click(main, "btnConnect_Click");
                 Assert.True(Ui.Get<Button>(main, "btnDisconnect").Enabled);
-                using (FileStream line = new FileStream(theirs, FileMode.Open, FileAccess.ReadWrite))
+                // Two streams: Mono's FileStream, read and written on a pty, writes back what it read.
+                using (FileStream line = new FileStream(theirs, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (FileStream reply = new FileStream(theirs, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
                 {
                     Ui.Click(OpenFrameSet(), "btnFramSure_Click");
                     Assert.Equal("D5 00 00 5A 00 AA D5 00 00 5B 00 AA", Ui.ReadHex(line, 12));
                     // Noise is dropped; a reply that arrives in two pieces is put together.
                     foreach (byte[] piece in new[] { new byte[] { 0x55, 0x66 }, new byte[] { 0xD6, 0x12 }, new byte[] { 0x34, 0x56, 0x78, 0xAA } })
                     {
-                        line.Write(piece, 0, piece.Length);
-                        line.Flush();
+                        reply.Write(piece, 0, piece.Length);
+                        reply.Flush();
                         Ui.WaitFor(() => false, 300);
                     }
                     Assert.True(Ui.WaitFor(() => Log().EndsWith("\r\nD6 12 34 56 78 AA")), Log());

@@ -146,13 +146,13 @@ namespace ScreenControl.Tests
         }
 
         /// <summary>
-        /// Runs trigger, closes the message box it shows and returns its text, or null when it
-        /// showed none.
+        /// Runs trigger, closes the message box it shows (at once, or within wait ms) and returns
+        /// its text, or null when it showed none.
         /// </summary>
-        public static string BoxText(Action trigger)
+        public static string BoxText(Action trigger, int wait = 0)
         {
             string text = null;
-            TryNextForm(trigger, f => text = f is MessageBoxLanguage ? Get<Label>(f, "labelInfo").Text : Get<string>(f, "msgbox_text"), 0);
+            TryNextForm(trigger, f => text = f is MessageBoxLanguage ? Get<Label>(f, "labelInfo").Text : Get<string>(f, "msgbox_text"), wait);
             return text;
         }
     }
