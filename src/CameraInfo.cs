@@ -139,10 +139,10 @@ namespace ScreenControl
                 // field may contain '!', "##" or "**".
                 str = "ZW0502CR##" + string.Join("!", this.strCamInfo) + "**";
                 this.CamEquipment[0].M628EquipmentSend(str);
+                this.addThreadFlag = true;
                 this.addThread = new Thread(new ThreadStart(AnalysisAddInfo));
                 this.addThread.IsBackground = true;
                 this.addThread.Start();
-                this.addThreadFlag = true;
             }
             else
             {
@@ -177,10 +177,10 @@ namespace ScreenControl
                 // Rename command carries new name then old name: "ZW0510CR##new!old**".
                 str = "ZW0510CR##" + this.strModifyInfo[0] + "!" + oldName + "**";
                 this.CamEquipment[2].M628EquipmentSend(str);
+                this.modifyThFlag = true;
                 this.modifyThread = new Thread(new ThreadStart(AnalysisModifyInfo));
                 this.modifyThread.IsBackground = true;
                 this.modifyThread.Start();
-                this.modifyThFlag = true;
             }
             else
             {

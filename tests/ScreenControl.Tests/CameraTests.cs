@@ -3,35 +3,50 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
 namespace ScreenControl.Tests
 {
     /// <summary>
-    /// The camera job against the M628 board stand-in (stubs/M628Board) on 127.0.0.7:54321,
+    /// The camera job against the M628 board stand-in (stubs/M628Board) on 127.0.7.x:54321,
     /// which has found two cameras on its network.
     /// </summary>
     public class CameraTests : IDisposable
     {
         readonly MainForm main = Ui.Main();
         readonly Process board;
+        // A new address for each test: the last one's port may still be held.
+        static int boards;
+        readonly string address = "127.0.7." + ++boards;
 
         public CameraTests()
         {
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SaveInfo.xml"));
-            board = Process.Start(new ProcessStartInfo("mono", "M628Board.exe 127.0.0.7 127.0.0.21!554 127.0.0.22!8554")
+            board = Process.Start(new ProcessStartInfo("mono", "M628Board.exe " + address + " 127.0.0.21!554 127.0.0.22!8554")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
                 WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
             });
-            System.Threading.ManualResetEvent listening = new System.Threading.ManualResetEvent(false);
-            board.OutputDataReceived += (s, e) => listening.Set();
-            board.BeginOutputReadLine();
-            listening.WaitOne(10000);
+            // Drained on a thread of its own: Mono reads a pipe asynchronously on a pool thread,
+            // which the program's connects with a time limit then wait for.
+            new System.Threading.Thread(() => board.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+            Assert.True(Ui.WaitFor(() =>
+            {
+                try
+                {
+                    new TcpClient(address, 54321).Close();
+                    return true;
+                }
+                catch (SocketException)
+                {
+                    return false;
+                }
+            }, 30000), "the board stand-in does not listen");
             // What SearchIP's OK does with the board it found.
-            main.mainListIP = new List<string> { "127.0.0.7" };
+            main.mainListIP = new List<string> { address };
             main.RefreshScreenShow();
         }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -96,6 +98,26 @@ namespace ScreenControl.Tests
             finally
             {
                 board.Stop();
+            }
+        }
+
+        [Fact]
+        public void BoardThatDoesNotAnswerLeavesTheTreeEmpty()
+        {
+            TcpListener silent = new TcpListener(IPAddress.Parse("127.0.0.8"), 54321);
+            silent.Start();
+            try
+            {
+                main.mainListIP = new List<string> { "127.0.0.8" };
+                Stopwatch watch = Stopwatch.StartNew();
+                main.RefreshScreenShow();
+                Assert.Empty(main.tvwSignalType.Nodes);
+                Assert.Empty(main.camListIpPort);
+                Assert.InRange(watch.ElapsedMilliseconds, 900, 5000);
+            }
+            finally
+            {
+                silent.Stop();
             }
         }
     }
