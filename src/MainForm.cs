@@ -119,12 +119,15 @@ namespace ScreenControl
         {
             screenGrid.ColumnCount = simpleScreen.ColumnNumber;
             screenGrid.RowCount = simpleScreen.RowNumber;
+            for (int j = 0; j < simpleScreen.ColumnNumber; j++)
+            {
+                screenGrid.Columns[j].Width = (screenGrid.Width - 3) / simpleScreen.ColumnNumber;
+            }
             for (int i = 0; i < simpleScreen.RowNumber; i++)
             {
                 screenGrid.Rows[i].Height = (screenGrid.Height - 3) / simpleScreen.RowNumber;
                 for (int j = 0; j < simpleScreen.ColumnNumber; j++)
                 {
-                    screenGrid.Columns[j].Width = (screenGrid.Width - 3) / simpleScreen.ColumnNumber;
                     screenGrid.Rows[i].Cells[j].Value = (i + 1).ToString() + "-" + (j + 1).ToString();
                 }
             }

@@ -67,9 +67,7 @@ namespace ScreenControl.Tests
         void OnCamera(string node, string word, Action<Form> body)
         {
             TreeNode tn = main.tvwSignalType.Nodes.Cast<TreeNode>().Single(n => n.Text == node);
-            MethodInvoker rightClick = () => main.GetType().GetMethod("tvwSignalType_NodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(main, new object[] { main.tvwSignalType, new TreeNodeMouseClickEventArgs(tn, MouseButtons.Right, 1, 5, 5) });
-            rightClick();
+            Ui.Click(main, "tvwSignalType_NodeMouseClick", main.tvwSignalType, new TreeNodeMouseClickEventArgs(tn, MouseButtons.Right, 1, 5, 5));
             main.contextMenuStrip2.Close();
             Assert.Same(tn, main.tvwSignalType.SelectedNode);
             Assert.Equal(word, main.contextMenuStrip2.Items[0].Text);

@@ -158,8 +158,8 @@ namespace ScreenControl.Tests
                 vga.Rows[1].Cells[2].Value = "9";
                 Ui.Get<DataGridView>(map, "hdmiMMap").Rows[0].Cells[0].Value = "12";
                 KeyPressEventArgs letter = new KeyPressEventArgs('a'), digit = new KeyPressEventArgs('5');
-                map.GetType().GetMethod("textBox_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(map, new object[] { null, letter });
-                map.GetType().GetMethod("textBox_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(map, new object[] { null, digit });
+                Ui.Click(map, "textBox_KeyPress", null, letter);
+                Ui.Click(map, "textBox_KeyPress", null, digit);
                 Assert.True(letter.Handled);
                 Assert.False(digit.Handled);
             }));
@@ -171,6 +171,13 @@ namespace ScreenControl.Tests
                 Assert.Equal(9, Ui.Get<DataGridView>(map, "vgaMMap").Rows[1].Cells[2].Value)));
         }
 
+        static DataGridView Show(BoardIPMap map)
+        {
+            map.Show();
+            Application.DoEvents();
+            return Ui.Get<DataGridView>(map, "screenMap");
+        }
+
         [Fact]
         public void BoardIPMapSavesTheLayoutAndRestoresIt()
         {
@@ -180,9 +187,7 @@ namespace ScreenControl.Tests
             List<string> checkedIPs = new List<string> { "127.0.0.2", "127.0.0.3" };
             using (BoardIPMap map = new BoardIPMap(main, checkedIPs))
             {
-                map.Show();
-                Application.DoEvents();
-                DataGridView grid = Ui.Get<DataGridView>(map, "screenMap");
+                DataGridView grid = Show(map);
                 Assert.Equal("1-1\n127.0.0.2", grid.Rows[0].Cells[0].Value);
                 Assert.Equal("1-2\n127.0.0.3", grid.Rows[0].Cells[1].Value);
                 Assert.Equal(new[] { "127.0.0.2!0-0", "127.0.0.3!0-1" }, GetSaveInfo.GetM628IP());
@@ -191,16 +196,14 @@ namespace ScreenControl.Tests
                 Rectangle cell = grid.GetCellDisplayRectangle(1, 1, false);
                 Point drop = grid.PointToScreen(new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
                 DragEventArgs args = new DragEventArgs(new DataObject(node), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move);
-                map.GetType().GetMethod("screenMap_DragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(map, new object[] { grid, args });
+                Ui.Click(map, "screenMap_DragDrop", grid, args);
                 Assert.Equal("2-2\n127.0.0.2", grid.Rows[1].Cells[1].Value);
                 Assert.Equal("1-1", grid.Rows[0].Cells[0].Value);
             }
             Assert.Equal(new[] { "127.0.0.2!1-1", "127.0.0.3!0-1" }, GetSaveInfo.GetM628IP());
             using (BoardIPMap map = new BoardIPMap(main, checkedIPs))
             {
-                map.Show();
-                Application.DoEvents();
-                DataGridView grid = Ui.Get<DataGridView>(map, "screenMap");
+                DataGridView grid = Show(map);
                 Assert.Equal("2-2\n127.0.0.2", grid.Rows[1].Cells[1].Value);
                 Assert.Equal("1-2\n127.0.0.3", grid.Rows[0].Cells[1].Value);
                 Assert.Equal("1-1", grid.Rows[0].Cells[0].Value);

@@ -26,15 +26,18 @@ namespace ScreenControl.Tests
             return (T)owner.GetType().GetField(name, All).GetValue(owner);
         }
 
-        public static void Click(object form, string handler)
+        /// <summary>
+        /// Calls the form's event handler as its event would, by default as a click.
+        /// </summary>
+        public static void Click(object form, string handler, object sender = null, EventArgs e = null)
         {
             try
             {
-                form.GetType().GetMethod(handler, All).Invoke(form, new object[] { null, EventArgs.Empty });
+                form.GetType().GetMethod(handler, All).Invoke(form, new object[] { sender, e ?? EventArgs.Empty });
             }
-            catch (TargetInvocationException e)
+            catch (TargetInvocationException thrown)
             {
-                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                ExceptionDispatchInfo.Capture(thrown.InnerException).Throw();
             }
         }
 
