@@ -137,8 +137,6 @@ namespace ScreenControl
                         }
                     }
                 }
-                // Runs only after every saved entry has been read into the grid.
-                GetSaveInfo.DelM628IP();
             }
             else
             {

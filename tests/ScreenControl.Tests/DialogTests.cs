@@ -200,13 +200,17 @@ namespace ScreenControl.Tests
                 Assert.Equal("2-2\n127.0.0.2", grid.Rows[1].Cells[1].Value);
                 Assert.Equal("1-1", grid.Rows[0].Cells[0].Value);
             }
-            Assert.Equal(new[] { "127.0.0.2!1-1", "127.0.0.3!0-1" }, GetSaveInfo.GetM628IP());
-            using (BoardIPMap map = new BoardIPMap(main, checkedIPs))
+            // The layout is restored on every later opening, not only the next one.
+            for (int opening = 2; opening <= 3; opening++)
             {
-                DataGridView grid = Show(map);
-                Assert.Equal("2-2\n127.0.0.2", grid.Rows[1].Cells[1].Value);
-                Assert.Equal("1-2\n127.0.0.3", grid.Rows[0].Cells[1].Value);
-                Assert.Equal("1-1", grid.Rows[0].Cells[0].Value);
+                Assert.Equal(new[] { "127.0.0.2!1-1", "127.0.0.3!0-1" }, GetSaveInfo.GetM628IP());
+                using (BoardIPMap map = new BoardIPMap(main, checkedIPs))
+                {
+                    DataGridView grid = Show(map);
+                    Assert.Equal("2-2\n127.0.0.2", grid.Rows[1].Cells[1].Value);
+                    Assert.Equal("1-2\n127.0.0.3", grid.Rows[0].Cells[1].Value);
+                    Assert.Equal("1-1", grid.Rows[0].Cells[0].Value);
+                }
             }
         }
     }
