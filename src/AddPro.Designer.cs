@@ -59,6 +59,7 @@ namespace ScreenControl
             // 
             // comMatrixType
             // 
+            this.comMatrixType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comMatrixType.FormattingEnabled = true;
             this.comMatrixType.Items.AddRange(new object[] {
             "video",

@@ -27,8 +27,7 @@ namespace ScreenControl
 
         private void AddPro_Load(object sender, EventArgs e)
         {
-            // Index 0 is "video". The box still accepts typed text, and a type outside the four
-            // skips every branch. It is then saved without a duplicate check and added to no list.
+            // Index 0 is "video". The box takes no typed text, so the type is always one of the four.
             comMatrixType.SelectedIndex = 0;
             if (AddLanFlag)
             {
@@ -69,36 +68,47 @@ namespace ScreenControl
                         {
                             MessageBox.Show(textClientName.Text + "-" + comMatrixType.Text + "Remove complete agreement！！！");
                         }
-                        // The four slots are matched on vendor name alone. A slot holding this
-                        // vendor for another matrix type is reset to the fallback as well.
+                        // Only the slot of the chosen matrix type falls back; the slots are in the
+                        // box's order, video, vga, dvi, hdmi.
                         for (int j = 0; j < 4; j++)
                         {
-                            if (protocolInfo[j].Client == textClientName.Text)
+                            if (protocolInfo[j].Client == textClientName.Text && j == comMatrixType.SelectedIndex)
                             {
                                 protocolInfo[j].Client = "Pelmedor(valvidor)";
                             }
                         }
-                        // Each list drops the vendor only when it is that list's current
-                        // selection. If another vendor is selected there, the entry stays in the
-                        // list. All four lists are checked whatever matrix type is chosen.
-                        if (matrixSet.comMVP.Text == textClientName.Text)
+                        // Only the chosen matrix type's list drops the vendor; where it was that
+                        // list's selection, the selection falls back first.
+                        if (comMatrixType.Text == "video")
                         {
-                            matrixSet.comMVP.Text = "Pelmedor(valvidor)";
+                            if (matrixSet.comMVP.Text == textClientName.Text)
+                            {
+                                matrixSet.comMVP.Text = "Pelmedor(valvidor)";
+                            }
                             matrixSet.comMVP.Items.Remove(textClientName.Text);
                         }
-                        if (matrixSet.comMRP.Text == textClientName.Text)
+                        if (comMatrixType.Text == "vga")
                         {
-                            matrixSet.comMRP.Text = "Pelmedor(valvidor)";
+                            if (matrixSet.comMRP.Text == textClientName.Text)
+                            {
+                                matrixSet.comMRP.Text = "Pelmedor(valvidor)";
+                            }
                             matrixSet.comMRP.Items.Remove(textClientName.Text);
                         }
-                        if (matrixSet.comMDP.Text == textClientName.Text)
+                        if (comMatrixType.Text == "dvi")
                         {
-                            matrixSet.comMDP.Text = "Pelmedor(valvidor)";
+                            if (matrixSet.comMDP.Text == textClientName.Text)
+                            {
+                                matrixSet.comMDP.Text = "Pelmedor(valvidor)";
+                            }
                             matrixSet.comMDP.Items.Remove(textClientName.Text);
                         }
-                        if (matrixSet.comMHP.Text == textClientName.Text)
+                        if (comMatrixType.Text == "hdmi")
                         {
-                            matrixSet.comMHP.Text = "Pelmedor(valvidor)";
+                            if (matrixSet.comMHP.Text == textClientName.Text)
+                            {
+                                matrixSet.comMHP.Text = "Pelmedor(valvidor)";
+                            }
                             matrixSet.comMHP.Items.Remove(textClientName.Text);
                         }
                     }

@@ -106,8 +106,10 @@ namespace ScreenControl.Tests
                 Assert.Equal("TestVendorS-vga协议删除完成！！！", Ui.BoxText(() => Ui.Click(a, "btnDel_Click")));
                 Assert.DoesNotContain("TestVendorS", m.comMRP.Items.Cast<string>());
                 Assert.Equal("Pelmedor(valvidor)", Ui.Get<ProtocolInfo[]>(main, "protocolInfo")[1].Client);
+                // A vendor that is not the list's selection leaves the list too.
                 Fill(a, "hdmi", "TestVendorH");
                 Ui.BoxText(() => Ui.Click(a, "btnDel_Click"));
+                Assert.DoesNotContain("TestVendorH", m.comMHP.Items.Cast<string>());
             });
             Assert.Equal(0, AccessFunction.GetClientProtocol("TestVendorS-vga").Rows.Count);
             Assert.Equal(0, AccessFunction.GetClientProtocol("TestVendorH-hdmi").Rows.Count);
