@@ -221,7 +221,8 @@ namespace ScreenControl
                             if (i != index || j != columnIndex)
                             {
                                 this.screenMap.Rows[i].Cells[j].Value.ToString();
-                                if (this.screenMap.Rows[i].Cells[j].Value.ToString().Contains(node.Text))
+                                // Matched as the whole IP after the label, so 127.0.0.1 leaves 127.0.0.10.
+                                if (this.screenMap.Rows[i].Cells[j].Value.ToString().EndsWith("\n" + node.Text))
                                 {
                                     this.screenMap.Rows[i].Cells[j].Value = (i + 1).ToString() + "-" + (j + 1).ToString();
                                 }

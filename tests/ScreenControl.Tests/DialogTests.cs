@@ -186,13 +186,13 @@ namespace ScreenControl.Tests
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SaveInfo.xml"));
             Ui.Get<NumericUpDown>(main, "numRow").Value = 2;
             Ui.Get<NumericUpDown>(main, "numColumn").Value = 2;
-            List<string> checkedIPs = new List<string> { "127.0.0.2", "127.0.0.3" };
+            List<string> checkedIPs = new List<string> { "127.0.0.2", "127.0.0.3", "127.0.0.20" };
             using (BoardIPMap map = new BoardIPMap(main, checkedIPs))
             {
                 DataGridView grid = Show(map);
                 Assert.Equal("1-1\n127.0.0.2", grid.Rows[0].Cells[0].Value);
                 Assert.Equal("1-2\n127.0.0.3", grid.Rows[0].Cells[1].Value);
-                Assert.Equal(new[] { "127.0.0.2!0-0", "127.0.0.3!0-1" }, GetSaveInfo.GetM628IP());
+                Assert.Equal(new[] { "127.0.0.2!0-0", "127.0.0.3!0-1", "127.0.0.20!1-0" }, GetSaveInfo.GetM628IP());
 
                 TreeNode node = Ui.Get<TreeView>(map, "tvwIP").Nodes[0];
                 Rectangle cell = grid.GetCellDisplayRectangle(1, 1, false);
@@ -201,11 +201,12 @@ namespace ScreenControl.Tests
                 Ui.Click(map, "screenMap_DragDrop", grid, args);
                 Assert.Equal("2-2\n127.0.0.2", grid.Rows[1].Cells[1].Value);
                 Assert.Equal("1-1", grid.Rows[0].Cells[0].Value);
+                Assert.Equal("2-1\n127.0.0.20", grid.Rows[1].Cells[0].Value);
             }
             // The layout is restored on every later opening, not only the next one.
             for (int opening = 2; opening <= 3; opening++)
             {
-                Assert.Equal(new[] { "127.0.0.2!1-1", "127.0.0.3!0-1" }, GetSaveInfo.GetM628IP());
+                Assert.Equal(new[] { "127.0.0.2!1-1", "127.0.0.3!0-1", "127.0.0.20!1-0" }, GetSaveInfo.GetM628IP());
                 using (BoardIPMap map = new BoardIPMap(main, checkedIPs))
                 {
                     DataGridView grid = Show(map);
