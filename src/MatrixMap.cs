@@ -60,6 +60,8 @@ namespace ScreenControl
             if (e.Control.GetType().BaseType.Name == "TextBox")
             {
                 textBox = (TextBox)e.Control;
+                // The grid reuses one editing box, so the filter is attached once.
+                textBox.KeyPress -= new KeyPressEventHandler(textBox_KeyPress);
                 textBox.KeyPress += new KeyPressEventHandler(textBox_KeyPress);
             }
         }
@@ -79,12 +81,12 @@ namespace ScreenControl
             {
                 for (int j = 0; j < simpleScreen.ColumnNumber; j++)
                 {
-                    // An empty cell converts to 0. A digit string past the Int32 range makes
-                    // Convert throw here, during closing.
-                    protocolInfo[0].OutputMap[i * simpleScreen.ColumnNumber + j + 1] = Convert.ToInt32(videoMMap.Rows[i].Cells[j].Value);
-                    protocolInfo[1].OutputMap[i * simpleScreen.ColumnNumber + j + 1] = Convert.ToInt32(vgaMMap.Rows[i].Cells[j].Value);
-                    protocolInfo[2].OutputMap[i * simpleScreen.ColumnNumber + j + 1] = Convert.ToInt32(dviMMap.Rows[i].Cells[j].Value);
-                    protocolInfo[3].OutputMap[i * simpleScreen.ColumnNumber + j + 1] = Convert.ToInt32(hdmiMMap.Rows[i].Cells[j].Value);
+                    // An empty cell, or one that is no int (a digit string past the Int32 range,
+                    // other numerals), gives 0.
+                    int.TryParse(Convert.ToString(videoMMap.Rows[i].Cells[j].Value), out protocolInfo[0].OutputMap[i * simpleScreen.ColumnNumber + j + 1]);
+                    int.TryParse(Convert.ToString(vgaMMap.Rows[i].Cells[j].Value), out protocolInfo[1].OutputMap[i * simpleScreen.ColumnNumber + j + 1]);
+                    int.TryParse(Convert.ToString(dviMMap.Rows[i].Cells[j].Value), out protocolInfo[2].OutputMap[i * simpleScreen.ColumnNumber + j + 1]);
+                    int.TryParse(Convert.ToString(hdmiMMap.Rows[i].Cells[j].Value), out protocolInfo[3].OutputMap[i * simpleScreen.ColumnNumber + j + 1]);
                 }
             }
         }

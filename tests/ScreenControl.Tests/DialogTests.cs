@@ -159,6 +159,7 @@ namespace ScreenControl.Tests
                 Assert.Equal(4, vga.ColumnCount);
                 vga.Rows[1].Cells[2].Value = "9";
                 Ui.Get<DataGridView>(map, "hdmiMMap").Rows[0].Cells[0].Value = "12";
+                Ui.Get<DataGridView>(map, "dviMMap").Rows[0].Cells[0].Value = "99999999999";
                 KeyPressEventArgs letter = new KeyPressEventArgs('a'), digit = new KeyPressEventArgs('5');
                 Ui.Click(map, "textBox_KeyPress", null, letter);
                 Ui.Click(map, "textBox_KeyPress", null, digit);
@@ -169,6 +170,7 @@ namespace ScreenControl.Tests
             Assert.Equal(9, protocols[1].OutputMap[1 * 4 + 2 + 1]);
             Assert.Equal(12, protocols[3].OutputMap[1]);
             Assert.Equal(0, protocols[0].OutputMap[7]);
+            Assert.Equal(0, protocols[2].OutputMap[1]);
             Menu("menuMatrixSet", m => Ui.OnNextForm(() => Ui.Click(m, "btnMatrixMap_Click"), map =>
                 Assert.Equal(9, Ui.Get<DataGridView>(map, "vgaMMap").Rows[1].Cells[2].Value)));
         }
