@@ -85,8 +85,15 @@ namespace ScreenControl
             }
             else
             {
-                // The checkbox states are stored only on this path.
-                mainForm.DelayTim = int.Parse(textPdelay.Text);
+                // The checkbox states are stored only on this path, and only for a delay that
+                // fits an int.
+                int delayTim;
+                if (!int.TryParse(textPdelay.Text, out delayTim))
+                {
+                    MessageBox.Show("请填写正确的延时时间！！！");
+                    return;
+                }
+                mainForm.DelayTim = delayTim;
 
                 //开关机延时
                 mainForm.PowerOnDly = checkBoxOn.Checked;

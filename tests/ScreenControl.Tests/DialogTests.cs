@@ -51,12 +51,14 @@ namespace ScreenControl.Tests
         }
 
         [Fact]
-        public void EmptyIntervalWithADelayTickedIsRefused()
+        public void EmptyOrOverlongIntervalWithADelayTickedIsRefused()
         {
             Menu("menuDelayPower", f =>
             {
                 Ui.Get<TextBox>(f, "textPdelay").Text = "";
                 Ui.Get<CheckBox>(f, "checkBoxOff").Checked = true;
+                Assert.Equal("请填写正确的延时时间！！！", Ui.BoxText(() => Ui.Click(f, "btnSure_Click")));
+                Ui.Get<TextBox>(f, "textPdelay").Text = "99999999999";
                 Assert.Equal("请填写正确的延时时间！！！", Ui.BoxText(() => Ui.Click(f, "btnSure_Click")));
                 Assert.True(f.Visible);
             });
