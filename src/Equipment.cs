@@ -131,6 +131,8 @@ namespace ScreenControl
                         serialPort.BaudRate = comBps;
                         serialPort.PortName = comNameStr;
                         serialPort.Open();
+                        // Taken off first, so that reopening the port leaves one handler.
+                        serialPort.DataReceived -= SerialPortRecData;
                         serialPort.DataReceived += SerialPortRecData;
                         if (Type.GetType("Mono.Runtime") != null)
                         {
@@ -155,9 +157,9 @@ namespace ScreenControl
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        // The link stays down; the previous client may be closed already.
+                        return;
                     }
-                    // If Connect threw, tcpClient is still the previous instance, so this checks
-                    // that one instead.
                     if (tcpClient.Connected == true)
                     {
                         // A non-null clientStream is what marks the TCP link as up for sending,
@@ -343,11 +345,14 @@ namespace ScreenControl
             byte[] datas = new byte[readBytes];
             try
             {
-                serialPort.Read(datas, 0, readBytes);
+                readBytes = serialPort.Read(datas, 0, readBytes);
             }
             catch
             {
+                readBytes = 0;
             }
+            // Only the bytes actually read go into the frame.
+            Array.Resize(ref datas, readBytes);
             buffer.AddRange(datas);
             if (buffer.Count > 0)
             {
