@@ -222,18 +222,21 @@ namespace ScreenControl
         {
             byte[] buff = new byte[4096];
             int recNum = 0;
-            // Runs until ShowAddResult sees a final status; any other reply keeps the thread
-            // reading.
+            // Runs until ShowAddResult sees a final status, the connection ends or the window is
+            // closed; any other reply keeps the thread reading. The connection is closed after.
             while (this.addThreadFlag)
             {
                 try
                 {
-                    // Read errors are ignored and the loop retries; recNum stays 0 so nothing is
-                    // dispatched.
+                    // A read error or a closed connection leaves recNum 0 and ends the loop.
                     recNum = this.CamEquipment[0].clientStream.Read(buff, 0, 4096);
                 }
                 catch
                 {
+                }
+                if (recNum == 0)
+                {
+                    break;
                 }
                 if (recNum > 0)
                 {
@@ -244,11 +247,20 @@ namespace ScreenControl
                         DelShowRecData del = new DelShowRecData(this.ShowAddResult);
                         // The whole 4096-byte buffer is decoded, not just recNum bytes, so
                         // handlers rely only on the prefix or the first "##" and "**".
-                        this.Invoke(del, System.Text.Encoding.UTF8.GetString(buff));
+                        try
+                        {
+                            this.Invoke(del, System.Text.Encoding.UTF8.GetString(buff));
+                        }
+                        catch (InvalidOperationException)
+                        {
+                            // The window was closed before the reply came.
+                            break;
+                        }
                     }
                     recNum = 0;
                 }
             }
+            this.CamEquipment[0].M628EquipmentClose();
         }
         //委托处理
         delegate void DelShowRecData(string str);
@@ -360,12 +372,23 @@ namespace ScreenControl
                 catch
                 {
                 }
+                if (recNum == 0)
+                {
+                    break;
+                }
                 if (recNum > 0)
                 {
                     if (this.InvokeRequired)
                     {
                         DelSaveRtsp del = new DelSaveRtsp(SaveRtspStream);
-                        this.Invoke(del, System.Text.Encoding.UTF8.GetString(buff));
+                        try
+                        {
+                            this.Invoke(del, System.Text.Encoding.UTF8.GetString(buff));
+                        }
+                        catch (InvalidOperationException)
+                        {
+                            break;
+                        }
                     }
                     recNum = 0;
                 }
@@ -407,12 +430,23 @@ namespace ScreenControl
                 catch
                 {
                 }
+                if (recNum == 0)
+                {
+                    break;
+                }
                 if (recNum > 0)
                 {
                     if (mainform.tvwSignalType.InvokeRequired)
                     {
                         ShowModifyResult del = new ShowModifyResult(this.ShowModifyInfo);
-                        this.Invoke(del, System.Text.Encoding.UTF8.GetString(buff));
+                        try
+                        {
+                            this.Invoke(del, System.Text.Encoding.UTF8.GetString(buff));
+                        }
+                        catch (InvalidOperationException)
+                        {
+                            break;
+                        }
                     }
                     recNum = 0;
                 }

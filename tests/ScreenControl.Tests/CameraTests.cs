@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,7 +35,7 @@ namespace ScreenControl.Tests
             });
             // Drained on a thread of its own: Mono reads a pipe asynchronously on a pool thread,
             // which the program's connects with a time limit then wait for.
-            new System.Threading.Thread(() => board.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+            new Thread(() => board.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
             Assert.True(Ui.WaitFor(() =>
             {
                 try
@@ -140,6 +143,67 @@ namespace ScreenControl.Tests
             });
             Assert.Equal(new[] { "cam1:1", "127.0.0.22:0" }, Tree());
             Assert.False(GetSaveInfo.JudgeCamName("cam3", 1));
+        }
+
+        [Fact]
+        public void ReadersEndWhenTheBoardHangsUpOrAnswersAfterTheWindowClosed()
+        {
+            OnCamera("127.0.0.21", "添加", f =>
+            {
+                Fill(f, "cam1", null, null, "admin", "pwd", "1");
+                Ui.Click(f, "btnSure_Click");
+                Assert.True(Ui.WaitFor(() => !f.Visible));
+            });
+            // From here a board that takes each command and then hangs up, or answers only once
+            // the window is closed.
+            TcpListener late = new TcpListener(IPAddress.Parse("127.0.8.1"), 54321);
+            late.Start();
+            ManualResetEvent closed = null;
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        Socket client = late.AcceptSocket();
+                        client.Receive(new byte[4096]);
+                        if (closed != null && closed.WaitOne(5000))
+                            client.Send(Encoding.UTF8.GetBytes("ZW0200"));
+                        client.Close();
+                    }
+                }
+                catch (SocketException)
+                {
+                }
+            }) { IsBackground = true }.Start();
+            main.mainListIP[0] = "127.0.8.1";
+            try
+            {
+                OnCamera("cam1", "查看", f =>
+                {
+                    Fill(f, "cam2");
+                    Ui.Click(f, "btnCancel_Click");
+                    Assert.True(Ui.WaitFor(() => !Ui.Get<Thread>(f, "modifyThread").IsAlive));
+                });
+                Thread reader = null;
+                OnCamera("127.0.0.22", "添加", f =>
+                {
+                    Fill(f, "cam3", null, null, "admin", "pwd", "1");
+                    Ui.Click(f, "btnSure_Click");
+                    Assert.True(Ui.WaitFor(() => !Ui.Get<Thread>(f, "addThread").IsAlive));
+                    Assert.True(f.Visible);
+                    closed = new ManualResetEvent(false);
+                    Ui.Click(f, "btnSure_Click");
+                    reader = Ui.Get<Thread>(f, "addThread");
+                });
+                closed.Set();
+                Assert.True(Ui.WaitFor(() => !reader.IsAlive));
+                Assert.Equal(new[] { "cam1:1", "127.0.0.22:0" }, Tree());
+            }
+            finally
+            {
+                late.Stop();
+            }
         }
     }
 }
