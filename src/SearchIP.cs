@@ -26,7 +26,7 @@ namespace ScreenControl
         
         private void SearchIP_Load(object sender, EventArgs e)
         {
-            addresIP = GetIPAddress().ToString().Substring(0,GetIPAddress().ToString().LastIndexOf(".")+1);
+            addresIP = Convert.ToString(GetIPAddress()).Substring(0,Convert.ToString(GetIPAddress()).LastIndexOf(".")+1);
             ShowLvwIPDetails();
             this.Text = "搜索IP范围" + String.Format("{0}-{1}", addresIP + startIP, endIP);
         }
@@ -65,7 +65,7 @@ namespace ScreenControl
                 runScanThread.Start();
                 UpdateLabText(labTip, string.Format("正在扫描第：{0}台，共{1}台，进度：{2}%", scannedCount, totalCount, Convert.ToInt32((scannedCount / totalCount) * 100)));
                 backgroundWorker1.ReportProgress(Convert.ToInt32((scannedCount / totalCount) * 100));
-                runningThreadCount++;
+                Interlocked.Increment(ref runningThreadCount);
                 // Spaces thread starts 10 ms apart. The loop after this spins until a running scan
                 // finishes.
                 Thread.Sleep(10);
@@ -103,12 +103,11 @@ namespace ScreenControl
             string hostName = Dns.GetHostName(); 
             IPHostEntry hostEntry = Dns.GetHostEntry(hostName);
             IPAddress[] ipaddress = hostEntry.AddressList;
-            // Returns the first address that is not IPv6 link-local, which may still be IPv6. The
-            // code after the loop is reached only when every address is link-local or there are
-            // none.
+            // Returns the first IPv4 address, whose /24 is scanned. The code after the loop is
+            // reached only when there is none.
             foreach (IPAddress ip in ipaddress)
             {
-                if (!ip.IsIPv6LinkLocal)
+                if (ip.AddressFamily == AddressFamily.InterNetwork)
                 {
                     return ip;
                 }
@@ -126,6 +125,9 @@ namespace ScreenControl
             if (!backgroundWorker1.IsBusy)
             {
                 this.lvwIP.Items.Clear();
+                // Clearing the list raises no ItemCheck, so the checked hosts are dropped here.
+                IPList.Clear();
+                MACList.Clear();
                 scannedCount = 0;
                 runningThreadCount = 0;
                 backgroundWorker1.RunWorkerAsync();
@@ -224,14 +226,19 @@ namespace ScreenControl
             catch (SocketException)
             {
             }
+            catch (InvalidOperationException)
+            {
+                // The window was closed before this host was listed.
+            }
             finally
             {
                 tcpc.Close();
                 tcpc = null;
-                // Counted in finally so that a refused connection still advances progress.
-                scannedCount++;
+                // Counted in finally so that a refused connection still advances progress. Many
+                // scans end at once, so both counts change atomically.
+                Interlocked.Increment(ref scannedCount);
             }
-            runningThreadCount--;
+            Interlocked.Decrement(ref runningThreadCount);
         }
 
         /// <summary>
@@ -303,9 +310,10 @@ namespace ScreenControl
 
             // SendARP stores the six bytes in the low bytes of the Int64, so on little-endian
             // Windows 00:1A:2B:3C:4D:5E reads as 5E4D3C2B1A00. The pairs are taken in reverse to
-            // restore MAC order. Any result shorter than 12 digits gives the fallback text.
-            string tmpmac = macinfo.ToString("X4");
-            if (tmpmac != "0000" && tmpmac.Length == 12)
+            // restore MAC order, padded to 12 digits for a last byte below 0x10. A zero result gives
+            // the fallback text.
+            string tmpmac = macinfo.ToString("X12");
+            if (macinfo != 0 && tmpmac.Length == 12)
             {
                 string macaddr = tmpmac.Substring(10, 2) + ":" + tmpmac.Substring(8, 2) + ":" + tmpmac.Substring(6, 2) + ":" + tmpmac.Substring(4, 2) + ":" + tmpmac.Substring(2, 2) + ":" + tmpmac.Substring(0, 2);
                 str = macaddr;
@@ -342,8 +350,9 @@ namespace ScreenControl
             }
             else if (lvwIP.Items[e.Index].Checked)
             {
+                // The MAC goes by the IP's place: several hosts may share one MAC text.
+                MACList.RemoveAt(IPList.IndexOf(lvwIP.Items[e.Index].SubItems[1].Text));
                 IPList.Remove(lvwIP.Items[e.Index].SubItems[1].Text);
-                MACList.Remove(lvwIP.Items[e.Index].SubItems[2].Text);
             }
         }
         

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -86,6 +88,11 @@ namespace ScreenControl.Tests
                     Assert.Equal(1, list.Items.Count);
                     Assert.Equal(boardIP, list.Items[0].SubItems[1].Text);
                     Assert.Equal("无法探测到MAC地址", list.Items[0].SubItems[2].Text);
+                    // A second scan starts from nothing checked.
+                    Ui.Click(f, "btnAllSelect_Click");
+                    Ui.Get<Label>(f, "labTip").Text = "";
+                    Ui.Click(f, "btnScan_Click");
+                    Assert.True(Ui.WaitFor(() => Ui.Get<Label>(f, "labTip").Text == "扫描完成！", 60000));
                     Ui.Click(f, "btnAllSelect_Click");
                     Ui.Click(f, "btnSure_Click");
                 });
@@ -99,6 +106,43 @@ namespace ScreenControl.Tests
             {
                 board.Stop();
             }
+        }
+
+        [Fact]
+        public void ClosingDuringAScanThatFindsABoardEndsTheScanQuietly()
+        {
+            TcpListener board = Board();
+            try
+            {
+                BackgroundWorker worker = null;
+                Ui.OnNextForm(() => Ui.Get<ToolStripMenuItem>(main, "menuSearchIP").PerformClick(), f =>
+                {
+                    Ui.Click(f, "btnScan_Click");
+                    worker = Ui.Get<BackgroundWorker>(f, "backgroundWorker1");
+                });
+                Assert.True(Ui.WaitFor(() => !worker.IsBusy, 60000));
+            }
+            finally
+            {
+                board.Stop();
+            }
+        }
+
+        [Fact]
+        public void UncheckingAHostKeepsTheOthersWithTheirOwnMAC()
+        {
+            GetSaveInfo.SaveMac("00:1A:2B:3C:4D:05");
+            Ui.OnNextForm(() => Ui.Get<ToolStripMenuItem>(main, "menuSearchIP").PerformClick(), f =>
+            {
+                // What the scan does with each host it finds.
+                foreach (string[] row in new[] { new[] { "127.0.0.2", "无法探测到MAC地址" }, new[] { "127.0.0.3", "00:1A:2B:3C:4D:05" }, new[] { "127.0.0.4", "无法探测到MAC地址" } })
+                    typeof(SearchIP).GetMethod("AddRowData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, row);
+                Ui.Click(f, "btnAllSelect_Click");
+                Ui.Get<ListView>(f, "lvwIP").Items[2].Checked = false;
+                // No board listens there, so the main window reports the refused connection.
+                Assert.NotNull(Ui.BoxText(() => Ui.Click(f, "btnSure_Click")));
+            });
+            Assert.Equal(new[] { "127.0.0.3", "127.0.0.2" }, main.mainListIP);
         }
 
         [Fact]
