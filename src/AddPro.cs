@@ -70,12 +70,9 @@ namespace ScreenControl
                         }
                         // Only the slot of the chosen matrix type falls back; the slots are in the
                         // box's order, video, vga, dvi, hdmi.
-                        for (int j = 0; j < 4; j++)
+                        if (protocolInfo[comMatrixType.SelectedIndex].Client == textClientName.Text)
                         {
-                            if (protocolInfo[j].Client == textClientName.Text && j == comMatrixType.SelectedIndex)
-                            {
-                                protocolInfo[j].Client = "Pelmedor(valvidor)";
-                            }
+                            protocolInfo[comMatrixType.SelectedIndex].Client = "Pelmedor(valvidor)";
                         }
                         // Only the chosen matrix type's list drops the vendor; where it was that
                         // list's selection, the selection falls back first.

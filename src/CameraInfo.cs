@@ -234,10 +234,6 @@ namespace ScreenControl
                 catch
                 {
                 }
-                if (recNum == 0)
-                {
-                    break;
-                }
                 if (recNum > 0)
                 {
                     // Invoke blocks until the handler returns, so a flag cleared there is seen on
@@ -258,6 +254,10 @@ namespace ScreenControl
                         }
                     }
                     recNum = 0;
+                }
+                else
+                {
+                    break;
                 }
             }
             this.CamEquipment[0].M628EquipmentClose();
@@ -372,10 +372,6 @@ namespace ScreenControl
                 catch
                 {
                 }
-                if (recNum == 0)
-                {
-                    break;
-                }
                 if (recNum > 0)
                 {
                     if (this.InvokeRequired)
@@ -391,6 +387,10 @@ namespace ScreenControl
                         }
                     }
                     recNum = 0;
+                }
+                else
+                {
+                    break;
                 }
             }
             CamEquipment[1].M628EquipmentClose();
@@ -430,10 +430,6 @@ namespace ScreenControl
                 catch
                 {
                 }
-                if (recNum == 0)
-                {
-                    break;
-                }
                 if (recNum > 0)
                 {
                     if (mainform.tvwSignalType.InvokeRequired)
@@ -449,6 +445,10 @@ namespace ScreenControl
                         }
                     }
                     recNum = 0;
+                }
+                else
+                {
+                    break;
                 }
             }
             CamEquipment[2].M628EquipmentClose();

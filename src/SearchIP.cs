@@ -26,7 +26,8 @@ namespace ScreenControl
         
         private void SearchIP_Load(object sender, EventArgs e)
         {
-            addresIP = Convert.ToString(GetIPAddress()).Substring(0,Convert.ToString(GetIPAddress()).LastIndexOf(".")+1);
+            string ownIP = Convert.ToString(GetIPAddress());
+            addresIP = ownIP.Substring(0,ownIP.LastIndexOf(".")+1);
             ShowLvwIPDetails();
             this.Text = "搜索IP范围" + String.Format("{0}-{1}", addresIP + startIP, endIP);
         }
