@@ -36,7 +36,7 @@ namespace ScreenControl
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MatrixMap));
-            this.dviMMapaa = new System.Windows.Forms.TabControl();
+            this.tabMatrixMap = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.videoMMap = new System.Windows.Forms.DataGridView();
             this.tabPage2 = new System.Windows.Forms.TabPage();
@@ -45,7 +45,7 @@ namespace ScreenControl
             this.dviMMap = new System.Windows.Forms.DataGridView();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.hdmiMMap = new System.Windows.Forms.DataGridView();
-            this.dviMMapaa.SuspendLayout();
+            this.tabMatrixMap.SuspendLayout();
             this.tabPage1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.videoMMap)).BeginInit();
             this.tabPage2.SuspendLayout();
@@ -56,19 +56,19 @@ namespace ScreenControl
             ((System.ComponentModel.ISupportInitialize)(this.hdmiMMap)).BeginInit();
             this.SuspendLayout();
             // 
-            // dviMMapaa
+            // tabMatrixMap
             // 
-            dviMMapaa.Controls.Add(tabPage1);
-            dviMMapaa.Controls.Add(tabPage2);
-            dviMMapaa.Controls.Add(tabPage3);
-            dviMMapaa.Controls.Add(tabPage4);
-            dviMMapaa.Dock = DockStyle.Fill;
-            dviMMapaa.ItemSize = new Size(60, 24);
-            dviMMapaa.Location = new Point(0, 0);
-            dviMMapaa.Name = "dviMMapaa";
-            dviMMapaa.SelectedIndex = 0;
-            dviMMapaa.Size = new Size(642, 315);
-            dviMMapaa.TabIndex = 0;
+            tabMatrixMap.Controls.Add(tabPage1);
+            tabMatrixMap.Controls.Add(tabPage2);
+            tabMatrixMap.Controls.Add(tabPage3);
+            tabMatrixMap.Controls.Add(tabPage4);
+            tabMatrixMap.Dock = DockStyle.Fill;
+            tabMatrixMap.ItemSize = new Size(60, 24);
+            tabMatrixMap.Location = new Point(0, 0);
+            tabMatrixMap.Name = "tabMatrixMap";
+            tabMatrixMap.SelectedIndex = 0;
+            tabMatrixMap.Size = new Size(642, 315);
+            tabMatrixMap.TabIndex = 0;
             // 
             // tabPage1
             // 
@@ -244,7 +244,7 @@ namespace ScreenControl
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(642, 315);
-            Controls.Add(dviMMapaa);
+            Controls.Add(tabMatrixMap);
             Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             FormBorderStyle = FormBorderStyle.Fixed3D;
             Icon = (Icon)resources.GetObject("$this.Icon");
@@ -254,7 +254,7 @@ namespace ScreenControl
             Text = "矩阵输出设置";
             FormClosing += new FormClosingEventHandler(this.MatrixMap_FormClosing);
             Load += new EventHandler(this.MatrixMap_Load);
-            dviMMapaa.ResumeLayout(false);
+            tabMatrixMap.ResumeLayout(false);
             tabPage1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.videoMMap)).EndInit();
             this.tabPage2.ResumeLayout(false);
@@ -268,7 +268,7 @@ namespace ScreenControl
         }
         #endregion
 
-        private TabControl dviMMapaa;
+        private TabControl tabMatrixMap;
         private TabPage tabPage1;
         private DataGridView videoMMap;
         private TabPage tabPage2;
