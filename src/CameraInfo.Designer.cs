@@ -29,7 +29,7 @@ namespace ScreenControl
             this.txtChannel = new System.Windows.Forms.TextBox();
             this.lblChannel = new System.Windows.Forms.Label();
             this.btnSure = new System.Windows.Forms.Button();
-            this.btnCancel = new System.Windows.Forms.Button();
+            this.btnModify = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -154,15 +154,15 @@ namespace ScreenControl
             this.btnSure.UseVisualStyleBackColor = true;
             this.btnSure.Click += new System.EventHandler(this.btnSure_Click);
             // 
-            // btnCancel
+            // btnModify
             // 
-            this.btnCancel.Location = new System.Drawing.Point(107, 293);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(65, 23);
-            this.btnCancel.TabIndex = 16;
-            this.btnCancel.Text = "修改";
-            this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            this.btnModify.Location = new System.Drawing.Point(107, 293);
+            this.btnModify.Name = "btnModify";
+            this.btnModify.Size = new System.Drawing.Size(65, 23);
+            this.btnModify.TabIndex = 16;
+            this.btnModify.Text = "修改";
+            this.btnModify.UseVisualStyleBackColor = true;
+            this.btnModify.Click += new System.EventHandler(this.btnModify_Click);
             // 
             // label1
             // 
@@ -180,7 +180,7 @@ namespace ScreenControl
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(192, 337);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnModify);
             this.Controls.Add(this.btnSure);
             this.Controls.Add(this.txtChannel);
             this.Controls.Add(this.lblChannel);
@@ -217,7 +217,7 @@ namespace ScreenControl
         private System.Windows.Forms.TextBox txtChannel;
         private System.Windows.Forms.Label lblChannel;
         private System.Windows.Forms.Button btnSure;
-        private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnModify;
         private System.Windows.Forms.Label label1;
     }
 }

@@ -58,7 +58,7 @@ namespace ScreenControl
                 this.txtPassword.ReadOnly = true;
                 this.txtChannel.ReadOnly = true;
                 this.btnSure.Enabled = false;
-                this.btnCancel.Enabled = true;
+                this.btnModify.Enabled = true;
                 // GetCamInfo returns the same six-field order used by strCamInfo.
                 Cam = GetSaveInfo.GetCamInfo(tn.Text);
                 this.txtCamName.Text = Cam[0];
@@ -78,7 +78,7 @@ namespace ScreenControl
                 this.txtPassword.ReadOnly = false;
                 this.txtChannel.ReadOnly = false;
                 this.btnSure.Enabled = true;
-                this.btnCancel.Enabled = false;
+                this.btnModify.Enabled = false;
                 this.txtIP.Text = tn.Text;
                 // Entries are "ip!port"; entries without '!' are skipped, and if an IP appears
                 // twice the last port wins.
@@ -157,7 +157,7 @@ namespace ScreenControl
             }
         }
 
-        private void btnCancel_Click(object sender, EventArgs e)
+        private void btnModify_Click(object sender, EventArgs e)
         {
             string str = "";
             // Rename mode; all six fields are still required although only the name is sent.
@@ -203,7 +203,7 @@ namespace ScreenControl
             this.lblPassword.Text = "密  码:";
             this.lblChannel.Text = "通  道:";
             this.btnSure.Text = "添加";
-            this.btnCancel.Text = "修改";
+            this.btnModify.Text = "修改";
         }
         private void CamInfoEnglish()
         {
@@ -214,7 +214,7 @@ namespace ScreenControl
             this.lblPassword.Text = "Password:";
             this.lblChannel.Text = "Channel:";
             this.btnSure.Text = "Add";
-            this.btnCancel.Text = "Modify";
+            this.btnModify.Text = "Modify";
         }
 
         //接收摄像头添加界面副线程处理函数

@@ -106,7 +106,7 @@ namespace ScreenControl.Tests
                 Assert.True(Ui.Get<TextBox>(f, "txtIP").ReadOnly);
                 Assert.False(Ui.Get<Button>(f, "btnSure").Enabled);
                 Fill(f, "cam2");
-                Ui.Click(f, "btnCancel_Click");
+                Ui.Click(f, "btnModify_Click");
                 Assert.True(Ui.WaitFor(() => !f.Visible));
             });
             Assert.Equal(new[] { "cam2:1", "127.0.0.22:0" }, Tree());
@@ -182,7 +182,7 @@ namespace ScreenControl.Tests
                 OnCamera("cam1", "查看", f =>
                 {
                     Fill(f, "cam2");
-                    Ui.Click(f, "btnCancel_Click");
+                    Ui.Click(f, "btnModify_Click");
                     Assert.True(Ui.WaitFor(() => !Ui.Get<Thread>(f, "modifyThread").IsAlive));
                 });
                 Thread reader = null;
