@@ -146,7 +146,7 @@ namespace ScreenControl
         {
             // The duplicate check looks only at the list for the chosen matrix type and uses an
             // exact, case-sensitive match. The same vendor can therefore be added once per type.
-            bool clientExit = false;
+            bool clientExists = false;
             // An empty vendor name does nothing and shows no message.
             if (textClientName.Text.Length > 0)
             {
@@ -158,7 +158,7 @@ namespace ScreenControl
                     {
                         if (matrixSet.comMVP.Items[i].ToString() == textClientName.Text)
                         {
-                           clientExit=true;
+                           clientExists=true;
                             break;
                         }
                     }
@@ -170,7 +170,7 @@ namespace ScreenControl
                     {
                         if (matrixSet.comMRP.Items[i].ToString() == textClientName.Text)
                         {
-                            clientExit = true;
+                            clientExists = true;
                             break;
                         }
                     }
@@ -182,7 +182,7 @@ namespace ScreenControl
                     {
                         if (matrixSet.comMDP.Items[i].ToString() == textClientName.Text)
                         {
-                            clientExit = true;
+                            clientExists = true;
                             break;
                         }
                     }
@@ -194,14 +194,14 @@ namespace ScreenControl
                     {
                         if (matrixSet.comMHP.Items[i].ToString() == textClientName.Text)
                         {
-                            clientExit = true;
+                            clientExists = true;
                             break;
                         }
                     }
                    
                 }
                 
-                if (!clientExit)
+                if (!clientExists)
                 {
                     // Field layout: 0 is the key, 1 the matrix type, 2 the vendor, 3 to 11 the
                     // nine command boxes in order, 12 the digit format plus the two digits, and 13
@@ -272,7 +272,7 @@ namespace ScreenControl
 
         private void btnAddHex_Click(object sender, EventArgs e)
         {
-            bool clientExit = false;
+            bool clientExists = false;
             // An empty vendor name does nothing and shows no message.
             if (textClientName.Text.Length > 0)
             {
@@ -282,7 +282,7 @@ namespace ScreenControl
                     {
                         if (matrixSet.comMVP.Items[i].ToString() == textClientName.Text)
                         {
-                            clientExit = true;
+                            clientExists = true;
                             break;
                         }
                     }
@@ -293,7 +293,7 @@ namespace ScreenControl
                     {
                         if (matrixSet.comMRP.Items[i].ToString() == textClientName.Text)
                         {
-                            clientExit = true;
+                            clientExists = true;
                             break;
                         }
                     }
@@ -304,7 +304,7 @@ namespace ScreenControl
                     {
                         if (matrixSet.comMDP.Items[i].ToString() == textClientName.Text)
                         {
-                            clientExit = true;
+                            clientExists = true;
                             break;
                         }
                     }
@@ -315,13 +315,13 @@ namespace ScreenControl
                     {
                         if (matrixSet.comMHP.Items[i].ToString() == textClientName.Text)
                         {
-                            clientExit = true;
+                            clientExists = true;
                             break;
                         }
                     }
                 }
                 
-                if (!clientExit)
+                if (!clientExists)
                 {
                     string[] Pid = new string[14];
                     Pid[0] = textClientName.Text + "-" + comMatrixType.Text;
