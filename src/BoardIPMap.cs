@@ -58,10 +58,10 @@ namespace ScreenControl
             int rowNumb = 0;
             int columnNumb = 0;
 
-            int Start = 0;
-            int indexOf = 0;
-            int width1 = 0;
-            int width2 = 0;
+            int rowStart = 0;
+            int rowEnd = 0;
+            int columnStart = 0;
+            int columnEnd = 0;
 
             getIPList = GetSaveInfo.GetM628IP();
 
@@ -110,12 +110,12 @@ namespace ScreenControl
                             if (getIPList[i].Contains("!") && getIPList[i].Contains("-"))
                             {
                                 IPContent = getIPList[i];
-                                Start = IPContent.IndexOf("!") + 1;
-                                indexOf = IPContent.IndexOf("-");
-                                width1 = IPContent.IndexOf("-") + 1;
-                                width2 = IPContent.Length;
-                                rowNumberAdress = IPContent.Substring(Start, indexOf - Start);
-                                columnNumberAdress = IPContent.Substring(width1, width2 - width1);
+                                rowStart = IPContent.IndexOf("!") + 1;
+                                rowEnd = IPContent.IndexOf("-");
+                                columnStart = IPContent.IndexOf("-") + 1;
+                                columnEnd = IPContent.Length;
+                                rowNumberAdress = IPContent.Substring(rowStart, rowEnd - rowStart);
+                                columnNumberAdress = IPContent.Substring(columnStart, columnEnd - columnStart);
 
                                 // Only the first character is tested, and int.Parse still throws
                                 // on any later non-digit.
