@@ -205,14 +205,7 @@ namespace ScreenControl
                 {
                     index = hit.RowIndex;
                     columnIndex = hit.ColumnIndex;
-                    if (screenMap.Rows[index].Cells[columnIndex].Value.ToString().Contains("\n"))
-                    {
-                        this.screenMap.Rows[index].Cells[columnIndex].Value = ((index + 1).ToString() + "-" + (columnIndex + 1).ToString() + "\n" + node.Text);
-                    }
-                    else
-                    {
-                        this.screenMap.Rows[index].Cells[columnIndex].Value = ((index + 1).ToString() + "-" + (columnIndex + 1).ToString() + "\n" + node.Text);
-                    }
+                    this.screenMap.Rows[index].Cells[columnIndex].Value = ((index + 1).ToString() + "-" + (columnIndex + 1).ToString() + "\n" + node.Text);
                     //判断scree列表中有没有相同的ip，有相同的则清空对应值
                     for (int i = 0; i < mainform.simpleScreen.RowNumber; i++)
                     {
@@ -220,7 +213,6 @@ namespace ScreenControl
                         {
                             if (i != index || j != columnIndex)
                             {
-                                this.screenMap.Rows[i].Cells[j].Value.ToString();
                                 // Matched as the whole IP after the label, so 127.0.0.1 leaves 127.0.0.10.
                                 if (this.screenMap.Rows[i].Cells[j].Value.ToString().EndsWith("\n" + node.Text))
                                 {
