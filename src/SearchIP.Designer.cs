@@ -205,7 +205,6 @@ namespace ScreenControl
         private System.Windows.Forms.ColumnHeader lvwColMAC;
         private System.Windows.Forms.Button btnAllSelect;
         private System.Windows.Forms.Button btnCancelSelect;
-        private string str;
         private int scannedCount;
         private static int maxThread = 100;   //最大扫描的线程数 
         private int runningThreadCount;    //正在运行的线程数 

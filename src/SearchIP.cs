@@ -273,8 +273,7 @@ namespace ScreenControl
             }
             else
             {
-                // This literal must match port, since Scan reports "host:port".
-                str = text.Replace(":54321", "");
+                string str = text.Replace(":" + port, "");
                 AddRowData(str.Trim(), this.GetMacAddress(str));
             }
         }
